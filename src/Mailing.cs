@@ -8,6 +8,6 @@ public class Mailing : MonoBehaviour
 	/// </summary>
 	public void EmailUs()
 	{
-
+		Application.OpenURL("mailto:support@example.com");
 	}
 }
