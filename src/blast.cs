@@ -36,7 +36,7 @@ public class blast : MonoBehaviour
                 // After 0.1 s the player is made kinematic, freezing the throw, and the smoke
                 // object is destroyed.
                 Invoke("stop", 0.1f);
-                temp = Instantiate(Gmanager.gm.blast_smoke, new Vector3(mine.gameObject.transform.position.x, mine.gameObject.transform.position.y, mine.gameObject.transform.position.z), Quaternion.identity);
+                temp = Instantiate(Gmanager.gm.blast_smoke, mine.gameObject.transform.position, Quaternion.identity);
                 Gmanager.failcounter = 2;
                 Gmanager.gm.fail_levl();
             }
