@@ -3,12 +3,12 @@ using UnityEngine.UI;
 using Xunit;
 
 // One class, so that the tests, which share the scripts' static fields, run one after another.
-public class JobTests
+public class GameTests
 {
     const string StorePage = "open https://play.google.com/store/apps/details?id=com.example.promogame";
     readonly ADS ads;
 
-    public JobTests()
+    public GameTests()
     {
         Scene.Build();
         ads = ADS.ads;
@@ -18,7 +18,7 @@ public class JobTests
     T Field<T>(string name) => (T)typeof(ADS).GetField(name).GetValue(ads);
 
     /// <summary>
-    /// Jobs 1, 2, 3, 5 and 6: the picker shows sprite adcounter of its array, a background gets
+    /// The menu, result-screen and full-screen pickers show sprite adcounter of their array, a background gets
     /// colour 0 for index 2 and colour 1 for the others, and the tap opens the store page.
     /// </summary>
     [Theory]
@@ -73,7 +73,7 @@ public class JobTests
     }
 
     /// <summary>
-    /// Job 4, with a mode outside 1 to 5 and a second-icon link before its picker has run.
+    /// Level-screen icons, with a mode outside 1 to 5 and a second-icon link before its picker has run.
     /// </summary>
     [Fact]
     public void A_mode_button_fills_that_modes_level_icons()
@@ -108,7 +108,7 @@ public class JobTests
     }
 
     /// <summary>
-    /// Job 9: one touch of a bomb, then 0.1 s, then a second touch that does nothing.
+    /// One touch of a bomb, then 0.1 s, then a second touch that does nothing.
     /// </summary>
     [Fact]
     public void A_bomb_throws_the_player_and_fails_the_level_once()
